@@ -42,6 +42,8 @@ namespace Project.Ime {
 			this.m_menuStrip = new System.Windows.Forms.MenuStrip();
 			this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.m_refreshDatabaseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.m_saveDatabaseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.m_addSongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.optionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -213,6 +215,8 @@ namespace Project.Ime {
 			// 
 			this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.m_refreshDatabaseToolStripMenuItem,
+			this.m_saveDatabaseToolStripMenuItem,
+			this.m_addSongToolStripMenuItem,
 			this.exitToolStripMenuItem});
 			this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
 			this.fileToolStripMenuItem.Size = new System.Drawing.Size(37, 20);
@@ -226,6 +230,20 @@ namespace Project.Ime {
 			this.m_refreshDatabaseToolStripMenuItem.Size = new System.Drawing.Size(183, 22);
 			this.m_refreshDatabaseToolStripMenuItem.Text = "Refresh Database";
 			this.m_refreshDatabaseToolStripMenuItem.Click += new System.EventHandler(this.HandleRefreshDatabaseClick);
+			// 
+			// m_saveDatabaseToolStripMenuItem
+			// 
+			this.m_saveDatabaseToolStripMenuItem.Name = "m_saveDatabaseToolStripMenuItem";
+			this.m_saveDatabaseToolStripMenuItem.Size = new System.Drawing.Size(183, 22);
+			this.m_saveDatabaseToolStripMenuItem.Text = "Save Database...";
+			this.m_saveDatabaseToolStripMenuItem.Click += new System.EventHandler(this.HandleSaveClick);
+			// 
+			// m_addSongToolStripMenuItem
+			// 
+			this.m_addSongToolStripMenuItem.Name = "m_addSongToolStripMenuItem";
+			this.m_addSongToolStripMenuItem.Size = new System.Drawing.Size(183, 22);
+			this.m_addSongToolStripMenuItem.Text = "Add Song";
+			this.m_addSongToolStripMenuItem.Click += new System.EventHandler(this.HandleAddSongClick);
 			// 
 			// exitToolStripMenuItem
 			// 
@@ -397,6 +415,8 @@ namespace Project.Ime {
 		private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem m_refreshDatabaseToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem m_saveDatabaseToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem m_addSongToolStripMenuItem;
 		private System.Windows.Forms.ColumnHeader m_columnHeaderName;
 		private System.Windows.Forms.ColumnHeader m_columnHeaderArtist;
 		private System.Windows.Forms.ColumnHeader m_columnHeaderAlbum;

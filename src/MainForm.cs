@@ -35,7 +35,7 @@ namespace Project.Ime {
 		private string m_ipodRoot = string.Empty;
 		private string m_pathToDb = string.Empty;
 		private TrackItem[] m_currentSongs;
-		IComparer m_currentComparer = new SongComparer(true);
+		IComparer m_currentComparer = new SongComparer(false);
 
 
 		/// <summary>
@@ -84,7 +84,7 @@ namespace Project.Ime {
 			foreach(ColumnHeader header in m_listViewSongs.Columns) {
 				// Every column starts as Descending, so the first click on it switches to
 				// Ascending. Column 0 is set to Ascending below to match the initial
-				// SongComparer(true).
+				// SongComparer(false).
 				header.Tag = SortOrder.Descending;
 				header.ImageIndex = 2;
 			}			
@@ -202,12 +202,15 @@ namespace Project.Ime {
 				}
 
 				// The saved artist is selected first because its SelectedIndexChanged refills the
-				// album list. The saved album can only be found after that refill.
+				// album list. The saved album can only be found after that refill, and is kept
+				// aside because that refill selects "All" and stores it as the active album.
+				string activeAlbum = Properties.Settings.Default.ActiveAlbum;
 				if(m_listBoxArtists.InvokeRequired) {
 					m_listBoxArtists.Invoke(new VoidDelegate(this.InternalSetActiveArtist));
 				} else {
 					this.InternalSetActiveArtist();
 				}
+				Properties.Settings.Default.ActiveAlbum = activeAlbum;
 
 				if(m_listBoxAlbums.InvokeRequired) {
 					m_listBoxAlbums.Invoke(new VoidDelegate(this.InternalSetActiveAlbum));
@@ -787,9 +790,8 @@ namespace Project.Ime {
 				
 				// Create comparer object.
 				if(e.Column == 0) {	// Name.
-					// Ascending order is passed to the comparer as false and descending as true.
-					// Startup uses SongComparer(true) together with an ascending arrow on column
-					// 0, so the flag and the arrow stay paired this way.
+					// Ascending order is passed to the comparer as false and descending as true,
+					// as at startup, where SongComparer(false) goes with column 0's ascending arrow.
 					m_currentComparer = new SongComparer(order == SortOrder.Ascending ? false : true);
 				} else if(e.Column == 1) {	// Artist.
 					m_currentComparer = new ArtistComparer(order == SortOrder.Ascending ? false : true);
