@@ -138,7 +138,7 @@ namespace Project.Ime {
 			if(m_dbWorker.IsBusy != true) {
 				m_listBoxArtists.Items.Clear();
 				m_listBoxAlbums.Items.Clear();
-				m_listViewSongs.Items.Clear();
+				m_listViewSongs.VirtualListSize = 0;	// The song list is virtual once an album is shown.
 				m_dbWorker.RunWorkerAsync();
 			}
 

@@ -29,11 +29,18 @@ namespace Project.Ime.Tests {
 		}
 
 		[Fact]
-		public void LoadListsAllThenTheSortedArtists() {
+		public void LoadAndRefreshListAllThenTheSortedArtists() {
 			Ui.Run(() => {
 				Ui.UseIpod();
 				using(MainForm form = Ui.Start()) {
-					Assert.Equal(new[] { "All", "Alpha Band", "Beta Trio" }, Ui.Items(Ui.Get<ListBox>(form, "m_listBoxArtists")));
+					ListBox artists = Ui.Get<ListBox>(form, "m_listBoxArtists");
+					Assert.Equal(new[] { "All", "Alpha Band", "Beta Trio" }, Ui.Items(artists));
+
+					artists.SelectedItem = "All";
+					Ui.Get<ToolStripMenuItem>(form, "m_refreshDatabaseToolStripMenuItem").PerformClick();
+					Assert.Empty(Ui.Rows(form));
+					Ui.WaitFor(() => artists.Items.Count > 0);
+					Assert.Equal(new[] { "All", "Alpha Band", "Beta Trio" }, Ui.Items(artists));
 				}
 			});
 		}
