@@ -8,67 +8,52 @@ namespace Project.Ime {
 	/// </summary>
 	public abstract class TrackItemComparer : IComparer {
 		private readonly bool m_descending;
+		private readonly Comparison<TrackItem> m_comparison;
 
 		/// <param name="descending"><c>false</c> for ascending, <c>true</c> for descending.</param>
-		protected TrackItemComparer(bool descending) {
+		/// <param name="comparison">The ascending order.</param>
+		protected TrackItemComparer(bool descending, Comparison<TrackItem> comparison) {
 			m_descending = descending;
+			m_comparison = comparison;
 		}
 
 		public int Compare(object x, object y) {
-			int result = CompareItems((TrackItem)x, (TrackItem)y);
+			int result = m_comparison((TrackItem)x, (TrackItem)y);
 			return m_descending ? -result : result;
 		}
 
-		protected abstract int CompareItems(TrackItem x, TrackItem y);
+		protected static int CompareText(string x, string y) {
+			return string.Compare(x, y, StringComparison.CurrentCultureIgnoreCase);
+		}
 	}
 
 	/// <summary>Compares by title.</summary>
 	public class SongComparer : TrackItemComparer {
-		public SongComparer(bool descending) : base(descending) {
-		}
-
-		protected override int CompareItems(TrackItem x, TrackItem y) {
-			return string.Compare(x.Title, y.Title, StringComparison.CurrentCultureIgnoreCase);
+		public SongComparer(bool descending) : base(descending, (x, y) => CompareText(x.Title, y.Title)) {
 		}
 	}
 
 	/// <summary>Compares by artist.</summary>
 	public class ArtistComparer : TrackItemComparer {
-		public ArtistComparer(bool descending) : base(descending) {
-		}
-
-		protected override int CompareItems(TrackItem x, TrackItem y) {
-			return string.Compare(x.Artist, y.Artist, StringComparison.CurrentCultureIgnoreCase);
+		public ArtistComparer(bool descending) : base(descending, (x, y) => CompareText(x.Artist, y.Artist)) {
 		}
 	}
 
 	/// <summary>Compares by album.</summary>
 	public class AlbumComparer : TrackItemComparer {
-		public AlbumComparer(bool descending) : base(descending) {
-		}
-
-		protected override int CompareItems(TrackItem x, TrackItem y) {
-			return string.Compare(x.Album, y.Album, StringComparison.CurrentCultureIgnoreCase);
+		public AlbumComparer(bool descending) : base(descending, (x, y) => CompareText(x.Album, y.Album)) {
 		}
 	}
 
 	/// <summary>Compares by track number.</summary>
 	public class TrackNumberComparer : TrackItemComparer {
-		public TrackNumberComparer(bool descending) : base(descending) {
-		}
-
-		protected override int CompareItems(TrackItem x, TrackItem y) {
-			return x.TrackNumber.CompareTo(y.TrackNumber);
+		public TrackNumberComparer(bool descending) : base(descending, (x, y) => x.TrackNumber.CompareTo(y.TrackNumber)) {
 		}
 	}
 
 	/// <summary>Compares by genre.</summary>
 	public class GenreComparer : TrackItemComparer {
-		public GenreComparer(bool descending) : base(descending) {
-		}
-
-		protected override int CompareItems(TrackItem x, TrackItem y) {
-			return string.Compare(x.Genre, y.Genre, StringComparison.CurrentCultureIgnoreCase);
+		public GenreComparer(bool descending) : base(descending, (x, y) => CompareText(x.Genre, y.Genre)) {
 		}
 	}
 }

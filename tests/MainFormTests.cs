@@ -183,6 +183,7 @@ namespace Project.Ime.Tests {
 				using(MainForm form = Ui.Start()) {
 					Ui.Get<ToolStripMenuItem>(form, "m_addSongToolStripMenuItem").PerformClick();
 					Ui.Answer<Form>(Ui.Get<ToolStripMenuItem>(form, "m_saveDatabaseToolStripMenuItem"), dialog => {
+						// Mono's save dialog: its file name box and Save button.
 						FileDialog save = Ui.Get<FileDialog>(dialog, "owner");
 						Ui.Get<ComboBox>(save, "fileNameComboBox").Text = saved;
 						Ui.Get<Button>(save, "openSaveButton").PerformClick();
