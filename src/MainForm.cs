@@ -107,7 +107,7 @@ namespace Project.Ime {
 				ipodRoot= Properties.Settings.Default.OverridePath;
 				// A trailing backslash is added to the path so that plain concatenation with the
 				// database path and with each track's Location gives a valid path.
-				if(!ipodRoot.EndsWith("\\")) {
+				if((ipodRoot != string.Empty) && !ipodRoot.EndsWith("\\")) {
 					ipodRoot+= "\\";
 				}
 			}
@@ -557,17 +557,17 @@ namespace Project.Ime {
 				m_currentSongs = m_db.GetSongs();
 			} else if((album == "All") && (artist != "All")) {
 				// For one artist with "All" albums, songs are collected album by album through
-				// GetSongs(albumName). The results therefore depend on what GetSongs returns for
-				// each album name.
+				// GetSongs(albumName), which also holds other artists' songs of an album with the
+				// same name; only this artist's are kept.
 				string[] albums = m_db.GetAlbums(artist);
 				List<TrackItem> songs = new List<TrackItem>();
 				foreach(string albumName in albums) {
-					songs.AddRange(m_db.GetSongs(albumName));
+					songs.AddRange(m_db.GetSongs(albumName).Where(song => song.Artist == artist));
 				}
 				m_currentSongs = songs.ToArray();
 			} else {
-				// Only specified.
-				m_currentSongs = m_db.GetSongs(album);
+				// Only specified; for one artist, only that artist's songs of the album.
+				m_currentSongs = m_db.GetSongs(album).Where(song => (artist == "All") || (song.Artist == artist)).ToArray();
 			}
 
 			SortSongs();
@@ -636,6 +636,7 @@ namespace Project.Ime {
 		private void HandleAboutClick(object sender, EventArgs e) {
 			AboutDialog ad = new AboutDialog();
 			ad.ShowDialog();
+			ad.Dispose();
 		}
 
 		/// <summary>
@@ -658,6 +659,7 @@ namespace Project.Ime {
 				m_textBoxTarget.Text = fbd.SelectedPath;
 				Properties.Settings.Default.TargetDir = fbd.SelectedPath;
 			}
+			fbd.Dispose();
 		}
 
 		/// <summary>
@@ -712,6 +714,7 @@ namespace Project.Ime {
 				Properties.Settings.Default.OverridePath = od.OverridePath;
 				Properties.Settings.Default.Save();
 			}
+			od.Dispose();
 		}
 
 		/// <summary>
@@ -827,6 +830,7 @@ namespace Project.Ime {
 					MessageBox.Show(ex.Message, "Saving database");
 				}
 			}
+			sfd.Dispose();
 		}
 
 		/// <summary>

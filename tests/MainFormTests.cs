@@ -60,6 +60,13 @@ namespace Project.Ime.Tests {
 						new[] { "Noon: Part 2", "Alpha Band", "First Light", "10 of 12", "Rock" },
 						new[] { "Sunrise", "Alpha Band", "First Light", "1 of 12", "Rock" }
 					}, Ui.Rows(form));
+
+					// Another artist's song on an album of the same name stays out of this artist's lists.
+					Ui.Get<System.IPod.Music.ITunesDb>(form, "m_db").GetSongs().First(t => t.Title == "Why?").Album = "First Light";
+					Ui.Get<ListBox>(form, "m_listBoxArtists").SelectedItem = "Beta Trio";
+					Assert.Equal(new[] { "Answer", "Why?" }, Ui.Rows(form).Select(r => r[0]));
+					albums.SelectedItem = "First Light";
+					Assert.Equal(new[] { "Why?" }, Ui.Rows(form).Select(r => r[0]));
 				}
 			});
 		}
