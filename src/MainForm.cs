@@ -159,8 +159,7 @@ namespace Project.Ime {
 			// the error already shown.
 			m_dbWorker.DoWork += new DoWorkEventHandler((sender, e) => {
 				try {
-					BackgroundWorker bw = sender as BackgroundWorker;
-					this.LoadDb(bw);		
+					this.LoadDb(sender as BackgroundWorker);
 				} catch(Exception ex) {
 					MessageBox.Show(ex.Message, "iPod Database", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
@@ -252,8 +251,7 @@ namespace Project.Ime {
 						this.InternalSetStatusLabelText("Copying files");
 					}
 
-					BackgroundWorker bw = sender as BackgroundWorker;
-					this.CopyFiles(bw, (StateObject)e.Argument);	
+					this.CopyFiles(sender as BackgroundWorker, (StateObject)e.Argument);
 				} catch(Exception ex) {
 					MessageBox.Show(ex.Message, "File Copy", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
@@ -425,7 +423,7 @@ namespace Project.Ime {
 				}
 
 				// Report.
-				int percent = (int)(((float)progress / (float)obj.Items.Length) * 100.0f);
+				int percent = (int)(((float)progress / obj.Items.Length) * 100.0f);
 				w.ReportProgress(percent);
 
 				// The third argument overwrites an existing file, so two tracks that map to the
@@ -475,8 +473,7 @@ namespace Project.Ime {
 			}
 			this.m_db.Clear();
 			
-			string dbFileName = this.GetIPodDbFileName();
-			this.m_db.Load(dbFileName);
+			this.m_db.Load(this.GetIPodDbFileName());
 		}
 		#endregion		
 
@@ -614,8 +611,7 @@ namespace Project.Ime {
 			// Selected indices refer to m_currentSongs in its sorted order, so this array must not
 			// be re-sorted or replaced between the selection and this read.
 			foreach(var index in m_listViewSongs.SelectedIndices) {
-				TrackItem item = m_currentSongs[(int)index];
-				items.Add(item);
+				items.Add(m_currentSongs[(int)index]);
 			}
 
 			// Copy.
